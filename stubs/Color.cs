@@ -1,0 +1,15 @@
+// Stand-in for the UI framework's Color: four ARGB bytes.
+namespace Windows.UI
+{
+	public struct Color
+	{
+		public byte A { get; set; }
+		public byte R { get; set; }
+		public byte G { get; set; }
+		public byte B { get; set; }
+
+		public static Color FromArgb(byte a, byte r, byte g, byte b) => new Color { A = a, R = r, G = g, B = b };
+
+		public override string ToString() => $"#{A:X2}{R:X2}{G:X2}{B:X2}";
+	}
+}
