@@ -1,0 +1,25 @@
+// Does the host's part: looks a theme up in the shared colours, then each key in it, and prints the brushes.
+using System;
+using System.Linq;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Media;
+using Uno.Themes.WinUI;
+
+if (args.Length < 2)
+{
+	Console.WriteLine("usage: example <theme> <key> [<key>...]");
+	return 1;
+}
+if (!GlobalStaticResources.SharedColors.GetResourceDictionary().ThemeDictionaries.TryGetValue(args[0], out var theme))
+{
+	Console.WriteLine($"{args[0]}: no such theme");
+	return 1;
+}
+var keys = (ResourceDictionary)theme;
+foreach (var key in args.Skip(1))
+{
+	Console.WriteLine(keys.TryGetValue(key, out var found) && found is SolidColorBrush brush
+		? FormattableString.Invariant($"{args[0]} {key} {brush.Color} {brush.Opacity}")
+		: $"{args[0]} {key}: no such key");
+}
+return 0;
