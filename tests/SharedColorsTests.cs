@@ -53,7 +53,7 @@ public class SharedColorsTests
 		{
 			foreach (var key in theme.Select(pair => (string)pair.Key).ToList())
 			{
-				var state = Array.FindLastIndex(States, state => key.EndsWith(state + "Brush"));
+				var state = Array.FindLastIndex(States, suffix => key.EndsWith(suffix + "Brush", StringComparison.Ordinal));
 				var role = key.Substring(0, key.Length - States[state].Length - "Brush".Length);
 				var brush = Brush(theme, key);
 				Assert.Equal(Opacities[state], brush.Opacity);
