@@ -16,10 +16,17 @@ if (!GlobalStaticResources.SharedColors.GetResourceDictionary().ThemeDictionarie
 	return 1;
 }
 var keys = (ResourceDictionary)theme;
+var exitCode = 0;
 foreach (var key in args.Skip(1))
 {
-	Console.WriteLine(keys.TryGetValue(key, out var found) && found is SolidColorBrush brush
-		? FormattableString.Invariant($"{args[0]} {key} {brush.Color} {brush.Opacity}")
-		: $"{args[0]} {key}: no such key");
+	if (keys.TryGetValue(key, out var found) && found is SolidColorBrush brush)
+	{
+		Console.WriteLine(FormattableString.Invariant($"{args[0]} {key} {brush.Color} {brush.Opacity}"));
+	}
+	else
+	{
+		Console.WriteLine($"{args[0]} {key}: no such key");
+		exitCode = 1;
+	}
 }
-return 0;
+return exitCode;

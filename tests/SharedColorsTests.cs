@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Uno.Themes.WinUI;
@@ -60,5 +62,23 @@ public class SharedColorsTests
 				Assert.Equal(Brush(theme, role + "Brush").Color, brush.Color);
 			}
 		}
+	}
+
+	[Fact]
+	public void ExamplePrintsEveryKeyAndEndsWithExitOneAfterAMissingKey()
+	{
+		var output = new StringWriter();
+		var console = Console.Out;
+		Console.SetOut(output);
+		try
+		{
+			var exitCode = Assembly.Load("Example").EntryPoint.Invoke(null, new object[] { new[] { "Light", "NoSuchBrush", "OutlineBrush" } });
+			Assert.Equal(1, exitCode);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		Assert.Equal($"Light NoSuchBrush: no such key{Environment.NewLine}Light OutlineBrush #FF79747E 1{Environment.NewLine}", output.ToString());
 	}
 }
