@@ -3,7 +3,7 @@ namespace Uno.Themes.WinUI
 	public sealed partial class GlobalStaticResources
 	{
 		/// <summary>
-		/// The start: hands the single provider of the shared colour dictionary to a host or to an app's code.
+		/// Hands the single provider of the shared colour dictionary to a host or to an app's code.
 		/// </summary>
 		public static global::Uno.UI.IXamlResourceDictionaryProvider SharedColors => ResourceDictionarySingleton__SharedColors_ba0af6be737e185186bed8f90d8b3b9d.Instance;
 
