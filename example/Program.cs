@@ -15,11 +15,11 @@ if (!GlobalStaticResources.SharedColors.GetResourceDictionary().ThemeDictionarie
 	Console.WriteLine($"{args[0]}: no such theme");
 	return 1;
 }
-var keys = (ResourceDictionary)theme;
+var themeDictionary = (ResourceDictionary)theme;
 var exitCode = 0;
 foreach (var key in args.Skip(1))
 {
-	if (keys.TryGetValue(key, out var found) && found is SolidColorBrush brush)
+	if (themeDictionary.TryGetValue(key, out var found) && found is SolidColorBrush brush)
 	{
 		Console.WriteLine(FormattableString.Invariant($"{args[0]} {key} {brush.Color} {brush.Opacity}"));
 	}
